@@ -1,0 +1,92 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class confirmarFoto1 : MonoBehaviour
+{
+    public GameObject boton1;
+    public GameObject botonatras;
+    public GameObject botoneliminartodo;
+    public GameObject galeria;
+    // Start is called before the first frame update
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+       
+    }
+
+    public void atras()
+    {
+        // Scene names must match the scenes in the build settings exactly.
+        SceneManager.LoadScene("5-tomar_foto BEBE");
+    }
+
+    /// <summary>
+    /// Hides all four controls and captures nothing.
+    /// </summary>
+    public void guardar()
+    {
+        boton1.SetActive(false);
+        botonatras.SetActive(false);
+        botoneliminartodo.SetActive(false);
+        galeria.SetActive(false);
+    }
+
+    public void ira()
+    {
+        SceneManager.LoadScene("7-otra_foto bebe");
+    }
+
+    public void guardar1()
+    {
+        // Hyphens and an underscore keep the timestamp valid in a file name; two saves in the same
+        // second share a name.
+        string fileName = "Fotografia" + System.DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + ".png";
+        string fullPath = Application.persistentDataPath + "/" + fileName;
+        Debug.Log("estoy en guardar");
+        // Controls are hidden first so they stay out of the capture; botoneliminartodo stays
+        // visible here.
+        boton1.SetActive(false);
+        botonatras.SetActive(false);
+        galeria.SetActive(false);
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            // Each ../ climbs one folder up from where CaptureScreenshot writes, aiming at DCIM.
+            string mDCIMPath = "/../../../../DCIM/";
+            string storePath = mDCIMPath + fileName;
+            Application.CaptureScreenshot("/../../../../DCIM/" + fileName);
+
+            // LoadScene takes effect at the end of the frame, so the code below still runs first.
+            SceneManager.LoadScene("7-otra_foto bebe");
+            AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaObject intent =
+            jc.GetStatic<AndroidJavaObject>("currentActivity");
+            AndroidJavaClass jc2 =
+            new AndroidJavaClass("android.net.Uri");
+            // The MEDIA_MOUNTED broadcast with a file URI asks Android to rescan media so the
+            // gallery lists the photo.
+            AndroidJavaObject jo2 =
+            new AndroidJavaObject("android.content.Intent",
+            "android.intent.action.MEDIA_MOUNTED",
+            jc2.CallStatic<AndroidJavaObject>("parse", "file://" + storePath));
+            intent.Call("sendBroadcast", jo2);
+
+            SceneManager.LoadScene("7-otra_foto bebe");
+        }
+        else
+        {
+
+            Debug.Log("Fuera de Android...: " + Application.persistentDataPath);
+            Application.CaptureScreenshot(fileName);
+            Debug.Log("Fuera de Android 2...existe: " + Application.persistentDataPath);
+            SceneManager.LoadScene("7-otra_foto bebe");
+        }
+
+
+        SceneManager.LoadScene("7-otra_foto bebe");
+
+    }
+}
