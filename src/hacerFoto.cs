@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 public class hacerFoto : MonoBehaviour
 {
 
-	private void Capturar(string pNombreNivel)
+	public void Capturar(string pNombreNivel)
 	{
         // The file name has to match the one recuperar reads back from persistentDataPath.
         Application.CaptureScreenshot("Screenshot.png");

@@ -8,7 +8,7 @@ public class hacerFoto_v2 : MonoBehaviour {
 	/// The screenshot is written at the end of this frame and the scene switch happens after it, so
 	/// the capture shows the current scene.
 	/// </summary>
-	void Capturar(string pNombreNivel){
+	public void Capturar(string pNombreNivel){
 		Application.CaptureScreenshot("Screenshot.png");
 		SceneManager.LoadScene(pNombreNivel);
 	}
