@@ -171,6 +171,11 @@ namespace UnityEngine
             return components.OfType<T>().FirstOrDefault();
         }
 
+        public Component GetComponent(Type type)
+        {
+            return components.FirstOrDefault(type.IsInstanceOfType);
+        }
+
         public T[] GetComponentsInChildren<T>()
         {
             return components.OfType<T>()
