@@ -31,6 +31,10 @@ public class NavigationTests : SceneTest
     [InlineData(typeof(menu), "embarazada", "5-tomar_foto")]
     [InlineData(typeof(menu), "bebe", "5-tomar_foto BEBE")]
     [InlineData(typeof(menu1), "embarazada", "5-tomar_foto")]
+    [InlineData(typeof(confirmarFoto), "atras", "5-tomar_foto")]
+    [InlineData(typeof(confirmarFoto), "ira", "7-otra_foto")]
+    [InlineData(typeof(confirmarFoto1), "atras", "5-tomar_foto BEBE")]
+    [InlineData(typeof(confirmarFoto1), "ira", "7-otra_foto bebe")]
     public void ButtonLoadsItsScene(Type script, string method, string scene)
     {
         Component button = new GameObject("Button").AddComponent(script);

@@ -14,7 +14,6 @@ using Xunit;
 /// </summary>
 public class RegistrationTests : SceneTest
 {
-    private readonly IWebProxy mProxy = HttpClient.DefaultProxy;
     private readonly WebApplication mServer =
         RegistroServer.Create(new[] { "--urls", "http://127.0.0.1:0", "--Logging:LogLevel:Default=Warning" });
 
@@ -26,7 +25,6 @@ public class RegistrationTests : SceneTest
 
     public override void Dispose()
     {
-        HttpClient.DefaultProxy = mProxy;
         mServer.StopAsync().Wait();
         base.Dispose();
     }
@@ -48,10 +46,7 @@ public class RegistrationTests : SceneTest
         screen.marcado.isOn = accepted;
         Output.GetStringBuilder().Clear();
         screen.inciarSesion();
-        for (int i = 0; i < 150 && !Output.ToString().Contains("hola ") && screen.mensaje.text == null; i++)
-        {
-            Engine.Frames(1);
-        }
+        RunUntil(() => Output.ToString().Contains("hola ") || screen.mensaje.text != null);
         Engine.Frames(1);
         return screen;
     }

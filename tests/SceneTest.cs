@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Http;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -22,6 +24,8 @@ public abstract class SceneTest : IDisposable
         Engine.Clear();
         Application.persistentDataPath = DataPath;
         Application.platform = RuntimePlatform.LinuxPlayer;
+        // Loopback servers are reached directly; a test that needs a proxy sets it.
+        HttpClient.DefaultProxy = new WebProxy();
         Console.SetOut(Output);
     }
 
@@ -33,6 +37,15 @@ public abstract class SceneTest : IDisposable
     protected static T Add<T>(string name) where T : Component
     {
         return new GameObject(name).AddComponent<T>();
+    }
+
+    // Runs frames until done, for what waits on a download; a bound keeps a failure from hanging.
+    protected static void RunUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 150 && !done(); i++)
+        {
+            Engine.Frames(1);
+        }
     }
 
     public virtual void Dispose()
