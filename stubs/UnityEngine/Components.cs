@@ -66,7 +66,7 @@ namespace UnityEngine
         /// </summary>
         public static Camera main
         {
-            get { return Engine.scene.Where(go => go.activeInHierarchy).SelectMany(go => go.components).OfType<Camera>().FirstOrDefault(c => c.enabled); }
+            get { return Engine.Active<Camera>().FirstOrDefault(c => c.enabled); }
         }
 
         public Ray ScreenPointToRay(Vector3 pos)
@@ -82,7 +82,7 @@ namespace UnityEngine
         /// </summary>
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
-            Collider collider = Engine.scene.Where(go => go.activeInHierarchy).SelectMany(go => go.components).OfType<Collider>().FirstOrDefault(c => c.enabled);
+            Collider collider = Engine.Active<Collider>().FirstOrDefault(c => c.enabled);
             hitInfo = new RaycastHit { collider = collider };
             return collider != null;
         }

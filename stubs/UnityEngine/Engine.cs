@@ -134,8 +134,15 @@ namespace UnityEngine
 
         private static IEnumerable<MonoBehaviour> Running()
         {
-            return scene.ToArray().Where(go => go.activeInHierarchy)
-                .SelectMany(go => go.components.ToArray()).OfType<MonoBehaviour>().Where(b => b && b.enabled);
+            return Active<MonoBehaviour>().Where(b => b && b.enabled);
+        }
+
+        /// <summary>
+        /// The components of type T on active scene objects, in scene order.
+        /// </summary>
+        internal static IEnumerable<T> Active<T>()
+        {
+            return scene.ToArray().Where(go => go.activeInHierarchy).SelectMany(go => go.components.ToArray()).OfType<T>();
         }
 
         // Calls a script's message by name, whatever its access, as Unity does; an exception is
