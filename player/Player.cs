@@ -57,11 +57,12 @@ public static class Player
                 break;
             case "set":
                 string[] path = arg.Split('.');
-                object target = path.SkipLast(1).Aggregate((object)sComponent, (o, name) => Member(o, name).GetValue(o));
-                Member(target, path.Last()).SetValue(target, Parse(rest, Member(target, path.Last()).Type));
+                object target = Walk(path.SkipLast(1));
+                var member = Member(target, path.Last());
+                member.SetValue(target, Parse(rest, member.Type));
                 break;
             case "get":
-                object value = arg.Split('.').Aggregate((object)sComponent, (o, name) => Member(o, name).GetValue(o));
+                object value = Walk(arg.Split('.'));
                 Console.WriteLine(arg + " = " + (value is UnityEngine.Object named ? named.name : value ?? "null"));
                 break;
             case "call":
@@ -119,14 +120,10 @@ public static class Player
     // image file, anything else is typed.
     private static object Parse(string text, Type type)
     {
-        if (type == typeof(GameObject))
-        {
-            return FindObject(text) ?? new GameObject(text);
-        }
-        if (typeof(Component).IsAssignableFrom(type))
+        if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
         {
             GameObject go = FindObject(text) ?? new GameObject(text);
-            return go.GetComponent(type) ?? go.AddComponent(type);
+            return type == typeof(GameObject) ? go : go.GetComponent(type) ?? go.AddComponent(type);
         }
         if (type.IsAssignableFrom(typeof(Texture2D)))
         {
@@ -135,6 +132,12 @@ public static class Player
             return texture;
         }
         return type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+    }
+
+    // The value that a dotted path reaches from the current component.
+    private static object Walk(IEnumerable<string> path)
+    {
+        return path.Aggregate((object)sComponent, (o, name) => Member(o, name).GetValue(o));
     }
 
     private static (Type Type, Func<object, object> GetValue, Action<object, object> SetValue) Member(object target, string name)
