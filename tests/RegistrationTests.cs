@@ -105,6 +105,7 @@ public class RegistrationTests : SceneTest
     {
         if (registered)
         {
+            Directory.CreateDirectory(DataPath);
             File.Create(Marker).Close();
         }
         new GameObject("Inicio").AddComponent(script);

@@ -10,14 +10,14 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each test starts from an empty scene with its own persistentDataPath, and reads what the
-/// stand-ins report.
+/// Each test starts from an empty scene with its own persistentDataPath, not yet created, as on
+/// a new machine, and reads what the stand-ins report.
 /// </summary>
 public abstract class SceneTest : IDisposable
 {
     private readonly TextWriter mConsole = Console.Out;
     protected readonly StringWriter Output = new StringWriter();
-    protected readonly string DataPath = Directory.CreateTempSubdirectory().FullName;
+    protected readonly string DataPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
     protected SceneTest()
     {
@@ -51,6 +51,9 @@ public abstract class SceneTest : IDisposable
     public virtual void Dispose()
     {
         Console.SetOut(mConsole);
-        Directory.Delete(DataPath, true);
+        if (Directory.Exists(DataPath))
+        {
+            Directory.Delete(DataPath, true);
+        }
     }
 }

@@ -20,11 +20,22 @@ namespace UnityEngine
 
     public static class Application
     {
-        /// <summary>
-        /// Where Unity keeps a Linux player's data; the host may point it elsewhere.
-        /// </summary>
-        public static string persistentDataPath =
+        private static string sPersistentDataPath =
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".config/unity3d/DefaultCompany/app");
+
+        /// <summary>
+        /// Where Unity keeps a Linux player's data; the host may point it elsewhere. As on a
+        /// phone, the folder exists whenever a script reads it.
+        /// </summary>
+        public static string persistentDataPath
+        {
+            get
+            {
+                Directory.CreateDirectory(sPersistentDataPath);
+                return sPersistentDataPath;
+            }
+            set { sPersistentDataPath = value; }
+        }
 
         public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
 

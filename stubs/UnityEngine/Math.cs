@@ -107,5 +107,10 @@ namespace UnityEngine
         {
             get { return new Color(1, 1, 1, 1); }
         }
+
+        public override string ToString()
+        {
+            return string.Format(CultureInfo.InvariantCulture, "({0}, {1}, {2}, {3})", r, g, b, a);
+        }
     }
 }
