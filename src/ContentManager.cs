@@ -146,6 +146,8 @@ public class ContentManager : MonoBehaviour, ITrackableEventHandler
     public void TargetDeleted()
     {
         // Clearing these flags stops thumbnail polling, hides the spinner, and disables clicks.
+        // Stopping the coroutine drops a data request that is still loading.
+        StopAllCoroutines();
         mIsShowingBookData = false;
         mIsLoadingBookData = false;
         mIsLoadingBookThumb = false;
@@ -313,8 +315,8 @@ public class ContentManager : MonoBehaviour, ITrackableEventHandler
             mIsBookThumbRequested = true;
         }
 
-        // progress reaches 1 once the download finishes. After a failed download the loading flag
-        // stays set and the spinner keeps turning.
+        // progress reaches 1 once the download finishes. A failed download clears the loading
+        // flag, so the spinner stops and the object stays hidden.
         if (mBookThumb.progress >= 1 && mBookThumb.error == null && mBookData != null)
         {
             // The thumbnail is set before ShowObject so it is already in place when the object
@@ -323,6 +325,11 @@ public class ContentManager : MonoBehaviour, ITrackableEventHandler
             mIsLoadingBookThumb = false;
 
             ShowObject();
+        }
+        else if (mBookThumb.progress >= 1 && mBookThumb.error != null)
+        {
+            Debug.LogError("Error downloading thumb");
+            mIsLoadingBookThumb = false;
         }
     }
 

@@ -47,10 +47,10 @@ public class confirmarFoto1 : MonoBehaviour
         string fileName = "Fotografia" + System.DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + ".png";
         string fullPath = Application.persistentDataPath + "/" + fileName;
         Debug.Log("estoy en guardar");
-        // Controls are hidden first so they stay out of the capture; botoneliminartodo stays
-        // visible here.
+        // Controls are hidden first so they stay out of the capture.
         boton1.SetActive(false);
         botonatras.SetActive(false);
+        botoneliminartodo.SetActive(false);
         galeria.SetActive(false);
         if (Application.platform == RuntimePlatform.Android)
         {
@@ -66,12 +66,12 @@ public class confirmarFoto1 : MonoBehaviour
             jc.GetStatic<AndroidJavaObject>("currentActivity");
             AndroidJavaClass jc2 =
             new AndroidJavaClass("android.net.Uri");
-            // The MEDIA_MOUNTED broadcast with a file URI asks Android to rescan media so the
-            // gallery lists the photo.
+            // The MEDIA_SCANNER_SCAN_FILE broadcast with the file's URI asks Android to scan it so
+            // the gallery lists the photo.
             AndroidJavaObject jo2 =
             new AndroidJavaObject("android.content.Intent",
-            "android.intent.action.MEDIA_MOUNTED",
-            jc2.CallStatic<AndroidJavaObject>("parse", "file://" + storePath));
+            "android.intent.action.MEDIA_SCANNER_SCAN_FILE",
+            jc2.CallStatic<AndroidJavaObject>("parse", "file://" + System.IO.Path.GetFullPath(Application.persistentDataPath + storePath)));
             intent.Call("sendBroadcast", jo2);
 
             SceneManager.LoadScene("7-otra_foto bebe");

@@ -54,7 +54,7 @@ public class confirmarFoto : MonoBehaviour{
             string side = "/../../../../DCIM/"; // this might be "/DCIM/" alone or "/DCIM/Camera/" on some devices
 
             // Built from the same relative path passed to the capture below. The scan intent turns
-            // it into a file URI.
+            // it, under persistentDataPath, into a file URI.
             string mediaPath = side + s;
 
             Application.CaptureScreenshot("/../../../../DCIM/" + s);
@@ -64,9 +64,9 @@ public class confirmarFoto : MonoBehaviour{
             AndroidJavaObject jActivity = jPlayer.GetStatic<AndroidJavaObject>("currentActivity");
             AndroidJavaClass jUri = new AndroidJavaClass("android.net.Uri");
 
-            // Broadcasts MEDIA_MOUNTED with the file URI so the system is told about the new file.
-            // On failure, AndroidJavaObject calls throw an AndroidJavaException.
-            AndroidJavaObject jScanIntent = new AndroidJavaObject("android.content.Intent", "android.intent.action.MEDIA_MOUNTED", jUri.CallStatic<AndroidJavaObject>("parse", "file://" + mediaPath));
+            // Broadcasts MEDIA_SCANNER_SCAN_FILE with the file URI so the system is told about the
+            // new file. On failure, AndroidJavaObject calls throw an AndroidJavaException.
+            AndroidJavaObject jScanIntent = new AndroidJavaObject("android.content.Intent", "android.intent.action.MEDIA_SCANNER_SCAN_FILE", jUri.CallStatic<AndroidJavaObject>("parse", "file://" + System.IO.Path.GetFullPath(Application.persistentDataPath + mediaPath)));
 
             jActivity.Call("sendBroadcast", jScanIntent);
             SceneManager.LoadScene("7-otra_foto");

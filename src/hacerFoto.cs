@@ -1,8 +1,10 @@
+using System.Collections;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Takes a screenshot, then loads the scene whose name the caller passes in.
+/// Takes a screenshot, then, once it has had time to be written, loads the scene whose name the
+/// caller passes in.
 /// </summary>
 public class hacerFoto : MonoBehaviour
 {
@@ -11,6 +13,12 @@ public class hacerFoto : MonoBehaviour
 	{
         // The file name has to match the one recuperar reads back from persistentDataPath.
         Application.CaptureScreenshot("Screenshot.png");
+        StartCoroutine(Esperar(pNombreNivel));
+    }
+
+    IEnumerator Esperar(string pNombreNivel)
+    {
+        yield return new WaitForSecondsRealtime(0.5f);
         SceneManager.LoadScene(pNombreNivel);
     }
 }

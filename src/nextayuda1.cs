@@ -16,6 +16,6 @@ public class nextayuda1 : MonoBehaviour
 
     public void iranterior()
     {
-        SceneManager.LoadScene("2-ayuda1");
+        SceneManager.LoadScene("1-login");
     }
 }

@@ -66,12 +66,14 @@ public class registro : MonoBehaviour
                     // Only the marker file's existence is checked, in yaregistrado at startup. It
                     // stays empty.
                     var dummy = File.Create(Application.persistentDataPath + "/registro.reg");
+                    dummy.Close();
                     SceneManager.LoadScene("2-ayuda1");
                 }
                 else if (int.Parse(coneccion.text) == 0)
                 {
                     Debug.Log("dentro");
                     var dummy = File.Create(Application.persistentDataPath + "/registro.reg");
+                    dummy.Close();
                     SceneManager.LoadScene("2-ayuda1");
                 }
             }

@@ -26,9 +26,17 @@ public class BookRecognitionTests : SceneTest
 
     public BookRecognitionTests()
     {
-        mServer.MapGet("/libros/rayuela.json", () => Results.Text(
-            "{\"BookTitle\":\"Rayuela\",\"BookAuthor\":\"Julio Cortázar\",\"BookDetailUrl\":\"http://libros.example/rayuela\"," +
-            "\"BookThumbUrl\":\"" + mServer.Urls.First() + "/portadas/rayuela.png\"}"));
+        mServer.MapGet("/libros/rayuela.json", async (HttpRequest request) =>
+        {
+            // ?retenido holds the data back as well, until the test lets the thumbnail go.
+            if (request.Query.ContainsKey("retenido"))
+            {
+                await mThumbReleased.Task;
+            }
+            return Results.Text(
+                "{\"BookTitle\":\"Rayuela\",\"BookAuthor\":\"Julio Cortázar\",\"BookDetailUrl\":\"http://libros.example/rayuela\"," +
+                "\"BookThumbUrl\":\"" + mServer.Urls.First() + "/portadas/rayuela.png\"}");
+        });
         mServer.MapGet("/portadas/rayuela.png", async () =>
         {
             await mThumbReleased.Task;
@@ -157,6 +165,22 @@ public class BookRecognitionTests : SceneTest
         Assert.False(cancel.enabled || cancel.image.enabled || Spinning);
         Assert.DoesNotContain("open:", Output.ToString());
         Assert.DoesNotContain("animation:", Output.ToString());
+    }
+
+    [Fact]
+    public void OnCancelWhileTheDataIsLoadingDropsTheBook()
+    {
+        mCloudReco.CloudRecoEnabled = false;
+        mManager.TargetCreated("rayuela.json?retenido");
+        Engine.Frames(2);
+
+        mManager.OnCancel();
+        mThumbReleased.SetResult();
+        Engine.Frames(30);
+
+        Assert.Null(Part("BookTitle"));
+        Assert.True(Hidden);
+        Assert.False(Spinning);
     }
 
     [Fact]

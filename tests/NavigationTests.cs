@@ -7,7 +7,7 @@ public class NavigationTests : SceneTest
     [Theory]
     [InlineData(typeof(politicalopd), "heleido", "1.3-Politica")]
     [InlineData(typeof(leido), "yaheleido", "1-login")]
-    [InlineData(typeof(nextayuda1), "iranterior", "2-ayuda1")]
+    [InlineData(typeof(nextayuda1), "iranterior", "1-login")]
     [InlineData(typeof(nextayuda1), "IrSiguiente", "3-ayuda2")]
     [InlineData(typeof(nextayuda1b), "irsiguiente", "ayuda2b")]
     [InlineData(typeof(nextayuda1b), "iranterior", "5-tomar_foto BEBE")]

@@ -15,9 +15,9 @@ public class PhotoTests : SceneTest
     }
 
     [Theory]
-    [InlineData(typeof(tomarfoto), "6-Galeria", true)]
-    [InlineData(typeof(tomarfoto1), "6-Galeria BEBE", false)]
-    public void CapturarHidesTheButtonsAndOpensTheGallery(Type script, string scene, bool waits)
+    [InlineData(typeof(tomarfoto), "6-Galeria")]
+    [InlineData(typeof(tomarfoto1), "6-Galeria BEBE")]
+    public void CapturarHidesTheButtonsAndOpensTheGalleryOnceThePhotoIsWritten(Type script, string scene)
     {
         dynamic camera = new GameObject("Camara").AddComponent(script);
         camera.boton1 = new GameObject("Boton1");
@@ -28,26 +28,26 @@ public class PhotoTests : SceneTest
         Assert.False(camera.boton1.activeSelf);
         Assert.False(camera.boton2.activeSelf);
         Assert.True(File.Exists(Screenshot));
-        if (waits)
-        {
-            // tomarfoto waits half a second on the clock before it opens the gallery.
-            Engine.Frames(5);
-            Assert.Null(ActiveScene);
-            Engine.Frames(15);
-        }
+        // The gallery opens half a second later on the clock, when a phone has written the photo.
+        Engine.Frames(5);
+        Assert.Null(ActiveScene);
+        Engine.Frames(15);
         Assert.Equal(scene, ActiveScene);
     }
 
     [Theory]
     [InlineData(typeof(hacerFoto))]
     [InlineData(typeof(hacerFoto_v2))]
-    public void HacerFotoCapturesAndLoadsTheGivenScene(Type script)
+    public void HacerFotoCapturesAndLoadsTheGivenSceneOnceThePhotoIsWritten(Type script)
     {
         dynamic camera = new GameObject("Camara").AddComponent(script);
 
         camera.Capturar("6-Galeria");
 
         Assert.True(File.Exists(Screenshot));
+        Engine.Frames(5);
+        Assert.Null(ActiveScene);
+        Engine.Frames(15);
         Assert.Equal("6-Galeria", ActiveScene);
     }
 
@@ -94,11 +94,11 @@ public class PhotoTests : SceneTest
     }
 
     [Theory]
-    [InlineData(typeof(confirmarFoto), false, false, "7-otra_foto")]
-    [InlineData(typeof(confirmarFoto1), false, true, "7-otra_foto bebe")]
-    [InlineData(typeof(confirmarFoto), true, false, "7-otra_foto")]
-    [InlineData(typeof(confirmarFoto1), true, true, "7-otra_foto bebe")]
-    public void Guardar1SavesThePhotoWithoutTheControls(Type script, bool android, bool keepsEliminarTodo, string scene)
+    [InlineData(typeof(confirmarFoto), false, "7-otra_foto")]
+    [InlineData(typeof(confirmarFoto1), false, "7-otra_foto bebe")]
+    [InlineData(typeof(confirmarFoto), true, "7-otra_foto")]
+    [InlineData(typeof(confirmarFoto1), true, "7-otra_foto bebe")]
+    public void Guardar1SavesThePhotoWithoutTheControls(Type script, bool android, string scene)
     {
         // On a phone persistentDataPath lies four folders below the storage that holds DCIM.
         string photos = android ? DataPath + "/DCIM" : DataPath;
@@ -112,10 +112,10 @@ public class PhotoTests : SceneTest
         screen.guardar1();
 
         string photo = Path.GetFileName(Assert.Single(Directory.GetFiles(photos, "Fotografia????-??-??_??-??-??.png")));
+        // The gallery is asked to scan the very file that was written.
         Assert.Equal(android, Output.ToString().Contains(
-            "sendBroadcast(new android.content.Intent(android.intent.action.MEDIA_MOUNTED, android.net.Uri.parse(file:///../../../../DCIM/" + photo + ")))"));
-        Assert.False(screen.boton1.activeSelf || screen.botonatras.activeSelf || screen.galeria.activeSelf);
-        Assert.Equal(keepsEliminarTodo, screen.botoneliminartodo.activeSelf);
+            "sendBroadcast(new android.content.Intent(android.intent.action.MEDIA_SCANNER_SCAN_FILE, android.net.Uri.parse(file://" + photos + "/" + photo + ")))"));
+        Assert.False(screen.boton1.activeSelf || screen.botonatras.activeSelf || screen.botoneliminartodo.activeSelf || screen.galeria.activeSelf);
         Assert.Equal(scene, ActiveScene);
     }
 
