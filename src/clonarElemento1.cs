@@ -15,7 +15,7 @@ public class clonarElemento1 : MonoBehaviour
             {
                 // clone keeps only the most recent copy.
                 clone = Instantiate(projectile, transform.position,
-                    transform.rotation) as GameObject;
+                    transform.rotation);
             }
         }
     }

@@ -13,7 +13,7 @@ public class dragdrop : MonoBehaviour {
         {
             if (Input.GetTouch(i).phase == TouchPhase.Began)
             {
-                clone =  Instantiate(projectile, transform.position, transform.rotation) as GameObject;
+                clone = Instantiate(projectile, transform.position, transform.rotation);
             }
         }
     }

@@ -14,7 +14,7 @@ public class dragdrop1 : MonoBehaviour
             if (Input.GetTouch(i).phase == TouchPhase.Began)
             {
                 clone = Instantiate(projectile, transform.position,
-                    transform.rotation) as GameObject;
+                    transform.rotation);
             }
         }
     }
