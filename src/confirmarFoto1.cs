@@ -45,7 +45,6 @@ public class confirmarFoto1 : MonoBehaviour
         // Hyphens and an underscore keep the timestamp valid in a file name; two saves in the same
         // second share a name.
         string fileName = "Fotografia" + System.DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + ".png";
-        string fullPath = Application.persistentDataPath + "/" + fileName;
         Debug.Log("estoy en guardar");
         // Controls are hidden first so they stay out of the capture.
         boton1.SetActive(false);
@@ -57,7 +56,7 @@ public class confirmarFoto1 : MonoBehaviour
             // Each ../ climbs one folder up from where CaptureScreenshot writes, aiming at DCIM.
             string mDCIMPath = "/../../../../DCIM/";
             string storePath = mDCIMPath + fileName;
-            Application.CaptureScreenshot("/../../../../DCIM/" + fileName);
+            Application.CaptureScreenshot(storePath);
 
             // LoadScene takes effect at the end of the frame, so the code below still runs first.
             SceneManager.LoadScene("7-otra_foto bebe");

@@ -41,7 +41,6 @@ public class confirmarFoto : MonoBehaviour{
         // Local time to the second. Two saves within the same second get the same name, and the
         // second overwrites the first.
         string s = "Fotografia" + DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + ".png";
-        string path = Application.persistentDataPath + "/" + s;
         Debug.Log("estoy en guardar");
         boton1.SetActive(false);
         botonatras.SetActive(false);
@@ -57,7 +56,7 @@ public class confirmarFoto : MonoBehaviour{
             // it, under persistentDataPath, into a file URI.
             string mediaPath = side + s;
 
-            Application.CaptureScreenshot("/../../../../DCIM/" + s);
+            Application.CaptureScreenshot(mediaPath);
             SceneManager.LoadScene("7-otra_foto");
 
             AndroidJavaClass jPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");

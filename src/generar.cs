@@ -595,11 +595,8 @@ GameObject [] activos = GameObject.FindGameObjectsWithTag("molto");
 if(activos.Length > 0 )
 {
 
-// number of objects in the array
-int ar = activos.Length;
-
 // destroy the last one older
-Destroy(activos[ar-1]);
+Destroy(activos[activos.Length-1]);
 }
 else
 {

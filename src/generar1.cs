@@ -322,8 +322,7 @@ public class generar1 : MonoBehaviour
         // range.
         if (molto.Length > 0)
         {
-            int borrar = molto.Length;
-            Destroy(molto[borrar - 1]);
+            Destroy(molto[molto.Length - 1]);
         }
         else
             Debug.Log("vacio");
