@@ -3,8 +3,6 @@ using UnityEngine;
 
 public class eliminar : MonoBehaviour {
 
-    GameObject[] gos;
-
 	// Use this for initialization
 	void Start () {
         

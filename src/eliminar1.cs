@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class eliminar1 : MonoBehaviour
 {
-    GameObject[] gos;
     // Start is called before the first frame update
     void Start()
     {
