@@ -54,24 +54,24 @@ public class confirmarFoto1 : MonoBehaviour
         if (Application.platform == RuntimePlatform.Android)
         {
             // Each ../ climbs one folder up from where CaptureScreenshot writes, aiming at DCIM.
-            string mDCIMPath = "/../../../../DCIM/";
-            string storePath = mDCIMPath + fileName;
+            string dcimPath = "/../../../../DCIM/";
+            string storePath = dcimPath + fileName;
             Application.CaptureScreenshot(storePath);
 
             // LoadScene takes effect at the end of the frame, so the code below still runs first.
             SceneManager.LoadScene("7-otra_foto bebe");
-            AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject intent =
-            jc.GetStatic<AndroidJavaObject>("currentActivity");
-            AndroidJavaClass jc2 =
+            AndroidJavaClass jPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaObject jActivity =
+            jPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+            AndroidJavaClass jUri =
             new AndroidJavaClass("android.net.Uri");
             // The MEDIA_SCANNER_SCAN_FILE broadcast with the file's URI asks Android to scan it so
             // the gallery lists the photo.
-            AndroidJavaObject jo2 =
+            AndroidJavaObject jScanIntent =
             new AndroidJavaObject("android.content.Intent",
             "android.intent.action.MEDIA_SCANNER_SCAN_FILE",
-            jc2.CallStatic<AndroidJavaObject>("parse", "file://" + System.IO.Path.GetFullPath(Application.persistentDataPath + storePath)));
-            intent.Call("sendBroadcast", jo2);
+            jUri.CallStatic<AndroidJavaObject>("parse", "file://" + System.IO.Path.GetFullPath(Application.persistentDataPath + storePath)));
+            jActivity.Call("sendBroadcast", jScanIntent);
 
             SceneManager.LoadScene("7-otra_foto bebe");
         }

@@ -40,7 +40,7 @@ public class confirmarFoto : MonoBehaviour{
     {
         // Local time to the second. Two saves within the same second get the same name, and the
         // second overwrites the first.
-        string s = "Fotografia" + DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + ".png";
+        string fileName = "Fotografia" + DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + ".png";
         Debug.Log("estoy en guardar");
         boton1.SetActive(false);
         botonatras.SetActive(false);
@@ -50,11 +50,11 @@ public class confirmarFoto : MonoBehaviour{
         {
             // Guardar en la galeria del movil
         
-            string side = "/../../../../DCIM/"; // this might be "/DCIM/" alone or "/DCIM/Camera/" on some devices
+            string dcimPath = "/../../../../DCIM/"; // this might be "/DCIM/" alone or "/DCIM/Camera/" on some devices
 
             // Built from the same relative path passed to the capture below. The scan intent turns
             // it, under persistentDataPath, into a file URI.
-            string mediaPath = side + s;
+            string mediaPath = dcimPath + fileName;
 
             Application.CaptureScreenshot(mediaPath);
             SceneManager.LoadScene("7-otra_foto");
@@ -74,7 +74,7 @@ public class confirmarFoto : MonoBehaviour{
         {
             Debug.Log("Fuera de Android...: " + Application.persistentDataPath);
             // Off Android, the relative file name is written without the DCIM prefix.
-            Application.CaptureScreenshot(s);
+            Application.CaptureScreenshot(fileName);
             Debug.Log("Fuera de Android 2...existe: " + Application.persistentDataPath);
             SceneManager.LoadScene("7-otra_foto");
         }
