@@ -24,8 +24,8 @@ public class bola1 : MonoBehaviour
         {
             // GetKey fires every frame while Space is held, spawning one copy per frame.
             Instantiate(bola01);
-            x = UnityEngine.Random.Range(500, 800);
-            y = UnityEngine.Random.Range(600, 1400);
+            x = Random.Range(500, 800);
+            y = Random.Range(600, 1400);
             z = -2074;
         }
     }
